@@ -16,8 +16,8 @@ namespace KMTronicConnector
     public class KMTronicConnector: DeviceConnection
     {
         private string HTTP_Req;
-        private WebRequest myWebRequest;
-        private WebRequest myWebRequest1;
+        private WebRequest statusWebRequest;
+        private WebRequest relayWebRequest;
         private string content;
         // Timer
         private System.Windows.Forms.Timer lockTimer = null;
@@ -53,12 +53,12 @@ namespace KMTronicConnector
                 LogMessage("Try connect device ip : " + _ip);
                 HTTP_Req = "http://" + _ip + ":"+_port+"/relays.cgi";
                
-                myWebRequest = System.Net.WebRequest.Create(HTTP_Req);
-                myWebRequest.Credentials = new NetworkCredential(_communicationLogin, _communicationPassword);
-                myWebRequest.Method = "POST";
-                myWebRequest.ContentType = "";
-                myWebRequest.ContentLength = 0;
-                Stream dataStream = myWebRequest.GetResponse().GetResponseStream();
+                statusWebRequest = System.Net.WebRequest.Create(HTTP_Req);
+                statusWebRequest.Credentials = new NetworkCredential(_communicationLogin, _communicationPassword);
+                statusWebRequest.Method = "POST";
+                statusWebRequest.ContentType = "";
+                statusWebRequest.ContentLength = 0;
+                Stream dataStream = statusWebRequest.GetResponse().GetResponseStream();
                 dataStream.ReadTimeout = 1000;
                 StreamReader reader = new StreamReader(dataStream, Encoding.UTF8);
                 content = reader.ReadToEnd();
@@ -1203,12 +1203,12 @@ namespace KMTronicConnector
             try
             {
                 HTTP_Req = "http://" + _ip + ":" + _port + "/relays.cgi?relay=" + doorNumber;
-                myWebRequest1 = System.Net.WebRequest.Create(HTTP_Req);
-                myWebRequest1.Credentials = new NetworkCredential(_communicationLogin, _communicationPassword);
-                myWebRequest1.Method = "POST";
-                myWebRequest1.ContentType = "";
-                myWebRequest1.ContentLength = 0;
-                Stream dataStream = myWebRequest1.GetResponse().GetResponseStream();
+                relayWebRequest = System.Net.WebRequest.Create(HTTP_Req);
+                relayWebRequest.Credentials = new NetworkCredential(_communicationLogin, _communicationPassword);
+                relayWebRequest.Method = "POST";
+                relayWebRequest.ContentType = "";
+                relayWebRequest.ContentLength = 0;
+                Stream dataStream = relayWebRequest.GetResponse().GetResponseStream();
                 dataStream.Close();
                 return true;
             }
