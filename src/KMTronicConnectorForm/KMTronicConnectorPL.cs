@@ -65,9 +65,9 @@ namespace KMTronicConnector
                 
                 dataStream.Close();
                 char[] sub = new char[11];
-                for (int i = 0; i < content.Length - 11; i++)
+                for (int i = 0; i < content.Length - sub.Length; i++)
                 {
-                    for (int j = 0; j < 11; j++)
+                    for (int j = 0; j < sub.Length; j++)
                     {
                         sub[j] = content[i + j];
                         
